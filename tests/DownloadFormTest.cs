@@ -1,0 +1,42 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Update.Tests
+{
+    public class DownloadFormTest
+    {
+        [Fact]
+        public void DownloadFillsBarWritesInstallerAndEnablesRestart()
+        {
+            var data = new byte[300000];
+            new Random(1).NextBytes(data);
+            var listener = new HttpListener();
+            listener.Prefixes.Add("http://*:18931/");
+            listener.Start();
+            ThreadPool.QueueUserWorkItem(_ =>
+            {
+                var context = listener.GetContext();
+                context.Response.ContentLength64 = data.Length;
+                context.Response.OutputStream.Write(data, 0, data.Length);
+                context.Response.Close();
+            });
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:18931/");
+            File.Delete("inst.exe");
+            using (var form = new DownloadForm())
+            {
+                form.Show();
+                var restart = form.Controls["btncq"];
+                var end = DateTime.Now.AddSeconds(30);
+                while (!restart.Enabled && DateTime.Now < end) Application.DoEvents();
+                Assert.True(restart.Enabled);
+                Assert.Equal(100, ((ProgressBar)form.Controls["progressBar1"]).Value);
+                Assert.Equal(data, File.ReadAllBytes("inst.exe"));
+            }
+            listener.Stop();
+        }
+    }
+}
