@@ -9,8 +9,10 @@ namespace Update.Tests
 {
     public class DownloadFormTest
     {
-        [Fact]
-        public void DownloadFillsBarWritesInstallerAndEnablesRestart()
+        [Theory]
+        [InlineData(200)]
+        [InlineData(500)]
+        public void DownloadFillsBarWritesInstallerAndEnablesRestart(int status)
         {
             var data = new byte[300000];
             new Random(1).NextBytes(data);
@@ -20,6 +22,7 @@ namespace Update.Tests
             ThreadPool.QueueUserWorkItem(_ =>
             {
                 var context = listener.GetContext();
+                context.Response.StatusCode = status;
                 context.Response.ContentLength64 = data.Length;
                 context.Response.OutputStream.Write(data, 0, data.Length);
                 context.Response.Close();
@@ -30,13 +33,14 @@ namespace Update.Tests
             {
                 form.Show();
                 var restart = form.Controls["btncq"];
-                var end = DateTime.Now.AddSeconds(30);
+                var end = DateTime.Now.AddSeconds(status == 200 ? 30 : 5);
                 while (!restart.Enabled && DateTime.Now < end) Application.DoEvents();
-                Assert.True(restart.Enabled);
+                listener.Stop();
+                Assert.Equal(status == 200, restart.Enabled);
+                if (status != 200) return;
                 Assert.Equal(100, ((ProgressBar)form.Controls["progressBar1"]).Value);
                 Assert.Equal(data, File.ReadAllBytes("inst.exe"));
             }
-            listener.Stop();
         }
     }
 }

@@ -31,7 +31,7 @@ namespace Update
         private void oWc_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
             progressBar1.Invoke(new EventHandler((osx, exs) =>
-            btncq.Enabled = true ));
+            btncq.Enabled = e.Error == null));
         }
         private void btncq_Click(object sender, EventArgs e)
         {
