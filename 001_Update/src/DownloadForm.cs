@@ -16,19 +16,19 @@ namespace Update
 
         private void FrmDow_Load(object sender, EventArgs e)
         {
-            var ho = new HttpTool();
-            ho.SetDefaultHeader(false);
-            ho.DownloadFileAsync(new Uri("http://dl.360safe.com/inst.exe?p=x64&from=360"), "inst.exe");
-            ho.DownloadProgressChanged += oWc_DownloadProgressChanged;//此段代码是显示下载进度  
-            ho.DownloadFileCompleted += oWc_DownloadFileCompleted;
+            var client = new HttpTool();
+            client.SetDefaultHeader(false);
+            client.DownloadFileAsync(new Uri("http://dl.360safe.com/inst.exe?p=x64&from=360"), "inst.exe");
+            client.DownloadProgressChanged += client_DownloadProgressChanged;//此段代码是显示下载进度  
+            client.DownloadFileCompleted += client_DownloadFileCompleted;
 
         }
-        private void oWc_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
+        private void client_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
             progressBar1.Invoke(new EventHandler((o, ex) =>
                 progressBar1.Value = e.ProgressPercentage));
         }
-        private void oWc_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
+        private void client_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
             progressBar1.Invoke(new EventHandler((osx, exs) =>
             btncq.Enabled = e.Error == null));
