@@ -30,7 +30,7 @@ namespace Update
         }
         private void client_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
-            progressBar1.Invoke(new EventHandler((osx, exs) =>
+            progressBar1.Invoke(new EventHandler((o, ex) =>
             btncq.Enabled = e.Error == null));
         }
         private void btncq_Click(object sender, EventArgs e)
